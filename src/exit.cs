@@ -1,0 +1,14 @@
+using UnityEngine;
+
+#pragma warning restore
+
+public class exit : MonoBehaviour
+{
+    /// <summary>
+    /// Application.Quit has no effect in the editor.
+    /// </summary>
+    public void konec()
+    {
+        Application.Quit();
+    }
+}

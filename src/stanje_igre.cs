@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+#pragma warning restore
+
+
+/// <summary>
+/// Static fields outlive scene loads, so values persist across scene changes.
+/// </summary>
+public static class stanje_igre
+{
+    public static string ime = "Ime igralca";
+    public static int level;
+    public static int zivljenskeTocke;
+  
+        public static int GetZivljenskeTocke()
+    {
+        return zivljenskeTocke;
+    }
+    public static void shraniStanjeVDatoteko()
+    {
+        
+    }
+    
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+#pragma warning restore
+
+
+public class start_game : MonoBehaviour
+{
+   
+    /// <summary>
+    /// Public so a UI button can pass the target scene name.
+    /// </summary>
+    public void menjava(string ime)
+    {
+        SceneManager.LoadScene(ime);
+    }
+    
+}
