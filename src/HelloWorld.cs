@@ -32,14 +32,13 @@ public class HelloWorld : MonoBehaviour
         if (Input.GetKey(KeyCode.A))
         {
 
-            // A and D push along z with a fixed magnitude of one, not scaled by hitrost.
-            zoga.GetComponent<Rigidbody>().AddForce(new Vector3(0 * hitrost, 0, 1));
+            zoga.GetComponent<Rigidbody>().AddForce(new Vector3(0 * hitrost, 0, 1 * hitrost));
 
         }
         if (Input.GetKey(KeyCode.D))
         {
 
-            zoga.GetComponent<Rigidbody>().AddForce(new Vector3(0 * hitrost, 0, -1));
+            zoga.GetComponent<Rigidbody>().AddForce(new Vector3(0 * hitrost, 0, -1 * hitrost));
 
         }
     }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using System.IO;
 
 #pragma warning restore
 
@@ -19,7 +20,7 @@ public static class stanje_igre
     }
     public static void shraniStanjeVDatoteko()
     {
-        
+        File.WriteAllLines(Path.Combine(Application.persistentDataPath, "stanje_igre.txt"), new[] { ime, level.ToString(), zivljenskeTocke.ToString() });
     }
     
 }
