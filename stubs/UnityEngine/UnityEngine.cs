@@ -151,7 +151,7 @@ public static class Engine
         all.ForEach(c => Call(c, "FixedUpdate"));
         all.ForEach(c => Call(c, "Update"));
         foreach (var b in all.OfType<Rigidbody>()) b.transform.position += b.velocity * Time.deltaTime;
-        var colliders = objects.SelectMany(o => o.components).OfType<Collider>().ToList();
+        var colliders = all.OfType<Collider>().ToList();
         foreach (var a in colliders)
             foreach (var b in colliders.Where(b => b != a))
                 if (N.Vector3.Distance(a.transform.position.n, b.transform.position.n) >= a.radius + b.radius) touching.Remove((a, b));
