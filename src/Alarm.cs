@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-#pragma warning restore
-
-
 /// <summary>
 /// Loads the "youded" scene once the object assigned to vsiljivec enters this object's trigger
 /// collider.

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-#pragma warning restore
-
-
 public class HelloWorld : MonoBehaviour
 {
     public GameObject zoga;

@@ -1,6 +1,4 @@
 using UnityEngine;
-#pragma warning restore
-
 
 public class alarem : MonoBehaviour
 {

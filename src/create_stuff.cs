@@ -1,8 +1,5 @@
 using UnityEngine;
 
-#pragma warning restore
-
-
 public class create_stuff : MonoBehaviour
 {
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 
-#pragma warning restore
-
 public class exit : MonoBehaviour
 {
     /// <summary>

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-#pragma warning restore
-
-
 public class follow : MonoBehaviour
 {
    public GameObject igralec;

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-#pragma warning restore
-
-
 public class kontoler_luci : MonoBehaviour
 {
     Light luc;

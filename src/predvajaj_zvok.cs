@@ -1,7 +1,5 @@
 using UnityEngine;
 
-#pragma warning restore
-
 public class predvajaj_zvok : MonoBehaviour
 {
     // Start is called before the first frame update

@@ -2,9 +2,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using System.IO;
 
-#pragma warning restore
-
-
 /// <summary>
 /// Static fields outlive scene loads, so values persist across scene changes.
 /// </summary>

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-#pragma warning restore
-
-
 public class start_game : MonoBehaviour
 {
    

@@ -1,9 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-#pragma warning restore
-
-
 /// <summary>
 /// Empty behaviour, presumably attached in the youded scene.
 /// </summary>
