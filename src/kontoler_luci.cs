@@ -19,8 +19,7 @@ public class kontoler_luci : MonoBehaviour
     /// </summary>
     void FixedUpdate()
     {
-        float t = Time.deltaTime;
-        luc.intensity += dt * t;
+        luc.intensity += dt * Time.deltaTime;
         // Flipping dt once a bound is crossed reverses the ramp, so intensity can overshoot
         // slightly.
         if (luc.intensity > maxIntensity)
